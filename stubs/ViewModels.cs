@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Threading;
 using Agilent.SA.Application;
 using Keysight.XFramework.Common;
@@ -48,7 +49,8 @@ namespace Keysight.XFramework.Presentation
 		}
 	}
 
-	// Mono's WindowsBase runs only the overloads that take a priority first.
+	// Hands on to WindowsBase's dispatcher of the thread that made the view model. Mono's WindowsBase runs only the
+	// overloads that take a priority first.
 	public class ViewModelDispatcher
 	{
 		private readonly Dispatcher _dispatcher;
@@ -65,7 +67,28 @@ namespace Keysight.XFramework.Presentation
 
 		public void Invoke(Action action)
 		{
-			_dispatcher.Invoke(DispatcherPriority.Normal, action);
+			if (this.CheckAccess())
+			{
+				action();
+				return;
+			}
+
+			// Mono's Invoke from another thread runs the action but never returns: queue it and wait for it here.
+			using (ManualResetEvent done = new ManualResetEvent(false))
+			{
+				_dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() =>
+				{
+					try
+					{
+						action();
+					}
+					finally
+					{
+						done.Set();
+					}
+				}));
+				done.WaitOne();
+			}
 		}
 
 		public DispatcherOperation BeginInvoke(Delegate method)
