@@ -12,10 +12,7 @@ namespace Keysight.XFramework.Presentation
 	{
 		public ViewAttribute(Type viewType)
 		{
-			this.ViewType = viewType;
 		}
-
-		public Type ViewType { get; private set; }
 	}
 
 	public abstract class ValueEx
