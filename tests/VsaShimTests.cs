@@ -21,6 +21,14 @@ namespace Tests
 		// Starts the VSA shim with LOC or REM as the host does, and waits until its dialog is open.
 		private DialogViewModelBase Open(string name, ApplicationInfo previous)
 		{
+			Start(name, previous);
+			Assert.Empty(_context.DialogService.Shown);
+			Assert.True(Host.Pump(() => Dialog() != null && Dialog().IsOpen, TimeSpan.FromSeconds(2)));
+			return Dialog();
+		}
+
+		private void Start(string name, ApplicationInfo previous)
+		{
 			_container = Host.CreateInstrument(name, name, false, false);
 			IApplication application = (IApplication)_container.CurrentApplication;
 			_vsa = (InstrumentMeasurement)application.CurrentMeasurement;
@@ -32,9 +40,6 @@ namespace Tests
 
 			_measurement = (MeasurementViewModelBase)Host.CreateMode("VsaShimViewModel", application, _context).ActiveMeasurement;
 			Host.Activate(_measurement);
-			Assert.Empty(_context.DialogService.Shown);
-			Assert.True(Host.Pump(() => Dialog() != null && Dialog().IsOpen, TimeSpan.FromSeconds(2)));
-			return Dialog();
 		}
 
 		private DialogViewModelBase Dialog()
@@ -129,10 +134,7 @@ namespace Tests
 		[Fact]
 		public void LocalDialogOpensOnlyWhileLocIsTheCurrentMeasurement()
 		{
-			_container = Host.CreateInstrument("LOC", "LOC", false, false);
-			IApplication application = (IApplication)_container.CurrentApplication;
-			_measurement = (MeasurementViewModelBase)Host.CreateMode("VsaShimViewModel", application, _context).ActiveMeasurement;
-			Host.Activate(_measurement);
+			Start("LOC", null);
 			_container.CurrentApplication = new InstrumentApplication(new InstrumentMeasurement("SAN", "SAN"));
 
 			Host.Pump(() => false, TimeSpan.FromMilliseconds(500));
