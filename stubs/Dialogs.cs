@@ -121,6 +121,12 @@ namespace Keysight.XFramework.Presentation
 		Warning
 	}
 
+	public enum MessageBoxResult
+	{
+		OK,
+		Cancel
+	}
+
 	public class XBusyIndicator : IDisposable
 	{
 		public bool IsOpen { get; internal set; }
@@ -156,10 +162,13 @@ namespace Keysight.XFramework.Presentation
 
 		public bool IsOpen { get; internal set; }
 
+		public MessageBoxResult Result { get; private set; }
+
 		// The user answered the box.
-		public void Close()
+		public void Close(MessageBoxResult result)
 		{
 			this.IsOpen = false;
+			this.Result = result;
 			if (this.CloseAction != null)
 				this.CloseAction();
 		}

@@ -114,8 +114,10 @@ namespace Tests
 			Assert.False(Button(dialog, "Launch").IsReadOnly || Button(dialog, "PreviousMode").IsReadOnly);
 		}
 
-		[Fact]
-		public void VsaExitRequestAsksBeforeLaunchingAgain()
+		[Theory]
+		[InlineData(MessageBoxResult.Cancel, 1)]
+		[InlineData(MessageBoxResult.OK, 0)]
+		public void VsaExitRequestAsksBeforeLaunchingAgain(MessageBoxResult pressed, int relaunches)
 		{
 			Open("LOC", null);
 			int launches = _vsa.Launches;
@@ -127,8 +129,8 @@ namespace Tests
 			Assert.True(box.IsOpen);
 			Assert.Equal("Close 89600 VSA", box.Title);
 
-			box.Close();
-			Assert.Equal(launches + 1, _vsa.Launches);
+			box.Close(pressed);
+			Assert.Equal(launches + relaunches, _vsa.Launches);
 		}
 
 		[Fact]

@@ -173,7 +173,11 @@ namespace Xsa.Presentation.VsaShim
 					Icon = MessageBoxIcon.Warning,
 					IsModal = true,
 				};
-				msgBox.CloseAction = () => _localVsa.Launch();
+				msgBox.CloseAction = () =>
+				{
+					if (msgBox.Result == MessageBoxResult.Cancel)
+						_localVsa.Launch();
+				};
 
 				DialogService.Show(msgBox, this);
 			};
