@@ -24,8 +24,6 @@ namespace Xsa.Presentation.Fsp
 
         protected void ShowDefaultMeasurement()
         {
-            string measName = Application.CurrentMeasurement.Name;
-
             string token = Application.CurrentMeasurement.MeasurementInfo.Label;
 
             IMeasurementEx measTyped = Application.CurrentMeasurement as IMeasurementEx;

@@ -24,7 +24,6 @@ namespace Xsa.Presentation.Rlbc
         {
             RlbcMeasViewModel measModel;
 
-            string measName = base.Application.CurrentMeasurement.Name;
             string measLabel = base.Application.CurrentMeasurement.MeasurementInfo.Label;
 
             IMeasurementEx meas = base.Application.CurrentMeasurement as IMeasurementEx;

@@ -84,7 +84,6 @@ namespace Xsa.Presentation.SpetrumAnalyzer
                     this.LoadMeasurement(new Xsa.Presentation.ListSweep.ListSweepViewModel(meas, this, viewLocator, ServiceContext));
                     break;
             }
-			return;
 		}
 	}
 	#endregion

@@ -28,7 +28,7 @@ namespace Xsa.Presentation.VsaShim
 		public LocalDialogViewModel(IMeasurementEx meas, IViewModel parent, Locator viewLocator, ServiceContext serviceContext)
 			: base(parent, viewLocator, serviceContext)
 		{
-			_measurement = (IMeasurement)meas;
+			_measurement = meas;
 			SubscribeToVsaEvents();
 
 			if (this.GetType() == typeof(LocalDialogViewModel))
@@ -49,8 +49,6 @@ namespace Xsa.Presentation.VsaShim
 
 			IsModal = true;
 			EscClosesDialog = false;
-
-			ILocalVsa locVsa = _measurement as ILocalVsa;
 
 			_launchVsa = new ActionValue("Launch");
 			_launchVsa.LabelFunc = () => { return "Return to VSA"; };

@@ -29,7 +29,7 @@ namespace Xsa.Presentation.VsaShim
 		public RemoteDialogViewModel(IMeasurementEx meas, IViewModel parent, Locator viewLocator, ServiceContext serviceContext)
 			: base(parent, viewLocator, serviceContext)
 		{
-			_measurement = (IMeasurement)meas;
+			_measurement = meas;
 
 			if (this.GetType() == typeof(RemoteDialogViewModel))
 				Initialize();

@@ -95,7 +95,7 @@ namespace Xsa.Presentation.VsaShim
 
 		private void OnRemoteClosed()
 		{
-			IMeasurement measurement = base.Measurement as IMeasurement;
+			IMeasurement measurement = base.Measurement;
 
 			if (measurement != null)
 				measurement.Stop();
