@@ -8,13 +8,10 @@ using Agilent.SA.InstInterfaces;
 
 namespace Agilent.SA.Application
 {
-	public interface IDataContainer
+	public interface IApplication
 	{
 		Hashtable DataDictionary { get; }
-	}
 
-	public interface IApplication : IDataContainer
-	{
 		IMeasurement CurrentMeasurement { get; }
 	}
 

@@ -55,8 +55,7 @@ namespace Xsa.Presentation.Cdma1xEv
 
 			// Starting 13.10 center frequency will break as it is getting dependent on mode
 			// To depend on new center frequency, copy mode center frequency to measurement center frequency state
-			object data = Application.DataDictionary["Center Frequency"];
-			Application.DataDictionary["Center Frequency UI"] = data;
+			Application.DataDictionary["Center Frequency UI"] = Application.DataDictionary["Center Frequency"];
 
 			MeasurementViewModelBase vm = null;
 			switch (name)

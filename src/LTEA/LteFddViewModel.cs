@@ -43,8 +43,7 @@ namespace Xsa.Presentation.LTEA
 
             #region Center Frequency Data Entity
 
-            object cenFreq = Application.DataDictionary["Center Frequency"];
-            Application.DataDictionary["Center Frequency UI"] = cenFreq;
+            Application.DataDictionary["Center Frequency UI"] = Application.DataDictionary["Center Frequency"];
 
             #endregion
 

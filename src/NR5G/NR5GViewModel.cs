@@ -43,8 +43,7 @@ namespace Xsa.Presentation.NR5G
             Locator locator = ViewLocator.CreateChild(nameToken);
 
             // this overloaded control doesnt get captured like regular Center Frequency(it has to manually be set)
-            object sl = (Application as IDataContainer).DataDictionary["Center Frequency"];
-            (Application as IDataContainer).DataDictionary["Center Frequency UI"] = sl;
+            Application.DataDictionary["Center Frequency UI"] = Application.DataDictionary["Center Frequency"];
 
             switch (Application.CurrentMeasurement.Name)
             {

@@ -38,8 +38,7 @@ namespace Xsa.Presentation.Vma
 			// Load the measurement of Vma
 			Locator measLocator = base.ViewLocator.CreateChild(measLabel, LocatorTokenFlags.None);
 
-			object value = Application.DataDictionary["Center Frequency"];
-			Application.DataDictionary["Center Frequency UI"] = value;
+			Application.DataDictionary["Center Frequency UI"] = Application.DataDictionary["Center Frequency"];
 
 			MeasurementViewModelBase measModel = null;
 

@@ -55,8 +55,7 @@ namespace Xsa.Presentation.Wcdma
 			IMeasurementEx meas = this.Application.CurrentMeasurement as IMeasurementEx;
 			Locator viewLocator = ViewLocator.CreateChild(measLocatorName, LocatorTokenFlags.None);
 			// to make sure to get the frequency parameter
-			object param = Application.DataDictionary["Center Frequency"];
-			Application.DataDictionary["Center Frequency UI"] = param;
+			Application.DataDictionary["Center Frequency UI"] = Application.DataDictionary["Center Frequency"];
 
 			MeasurementViewModelBase view = null;
 			// Use the current measurement name to create the specific ViewModel
